@@ -147,7 +147,7 @@ namespace IMPLIED
             }
             else
             {
-                double value = Math.Round(double.Parse(poinToVirgule(P.Text)) - double.Parse(poinToVirgule(Eqq.Text)) * double.Parse(poinToVirgule(bbacall.Text)), 3);
+                double value = Math.Round((double.Parse(poinToVirgule(P.Text)) - double.Parse(poinToVirgule(Eqq.Text))) * double.Parse(poinToVirgule(bbacall.Text)), 3);
 
 
                 if (value > 0)

@@ -39,7 +39,7 @@ namespace IMPLIED
 
         private string poinToVirgule(string val)
         {
-            return val.Replace(".", ",");
+            return val.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
         }
 
         private void calculEquity_Click(object sender, RoutedEventArgs e)

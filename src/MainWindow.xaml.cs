@@ -52,7 +52,7 @@ namespace IMPLIED
             else
             {
                 int compt_sb = 0;
-                double stack = double.Parse(poinToVirgule(NumberOut.Text));
+                double outs = double.Parse(poinToVirgule(NumberOut.Text));
                 
                 if (s1.IsChecked == true)
                 {
@@ -63,12 +63,12 @@ namespace IMPLIED
                     compt_sb = 2;
                 }
                 
-                double nvbb = Math.Round(2.05 * compt_sb * stack, 3);
-                double Equity = Math.Round(1 / ((nvbb / 100)) - 1, 3);
+                double equite = Math.Round(2.05 * compt_sb * outs, 3);
+                double cote = Math.Round(1 / ((equite / 100)) - 1, 3);
                 
 
-                ResultEquite.Text = nvbb.ToString() + "%";
-                P.Text = Equity.ToString();
+                ResultEquite.Text = equite.ToString() + "%";
+                P.Text = cote.ToString();
             }
             
            

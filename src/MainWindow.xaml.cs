@@ -81,16 +81,16 @@ namespace IMPLIED
             }
             else
             {
-                double val1 = double.Parse(poinToVirgule(pot.Text));
-                double val2 = double.Parse(poinToVirgule(misetofollow.Text));
-                double val3 = Math.Round(1.0 / (1.0 + (val1 / val2)) * 100.0, 3);
+                double montant_pot = double.Parse(poinToVirgule(pot.Text));
+                double mise = double.Parse(poinToVirgule(misetofollow.Text));
+                double equite = Math.Round(1.0 / (1.0 + (montant_pot / mise)) * 100.0, 3);
 
 
 
 
 
 
-                bbacall.Text = val2.ToString();
+                bbacall.Text = mise.ToString();
                 
                 if (activerrake.IsChecked == true)
                 {
@@ -105,22 +105,22 @@ namespace IMPLIED
                         double percent_rake = double.Parse(poinToVirgule(raketb.Text));
                         
 
-                        tot_rake = val1 + val2;
+                        tot_rake = montant_pot + mise;
 
                         if ((tot_rake * percent_rake / 100) > cap)
                         {
                             double totalrake = Math.Round((cap / tot_rake) * 100, 3);
 
-                            val3 = val3 + (Math.Round(totalrake * val3 / 100, 3));
-                            double CalculODDS = Math.Round(100.0 / val3 - 1, 3);
-                            resultodds.Content = val3.ToString() + "%";
+                            equite = equite + (Math.Round(totalrake * equite / 100, 3));
+                            double CalculODDS = Math.Round(100.0 / equite - 1, 3);
+                            resultodds.Content = equite.ToString() + "%";
                             Eqq.Text = CalculODDS.ToString();
                         }
                         else
                         {
-                            val3 = val3 + (Math.Round(percent_rake * val3 / 100, 3));
-                            double CalculODDS = Math.Round(100.0 / val3 - 1, 3);
-                            resultodds.Content = val3.ToString() + "%";
+                            equite = equite + (Math.Round(percent_rake * equite / 100, 3));
+                            double CalculODDS = Math.Round(100.0 / equite - 1, 3);
+                            resultodds.Content = equite.ToString() + "%";
                             Eqq.Text = CalculODDS.ToString();
                         }
                     }
@@ -128,9 +128,9 @@ namespace IMPLIED
                 }
                 else
                 {
-                    double equity = Math.Round(val1 / val2, 3);
-                    resultodds.Content = val3.ToString() + "%";
-                    Eqq.Text = equity.ToString();
+                    double cote = Math.Round(montant_pot / mise, 3);
+                    resultodds.Content = equite.ToString() + "%";
+                    Eqq.Text = cote.ToString();
                 }
             }
             

@@ -29,7 +29,7 @@ namespace IMPLIED
         private void AlertNoRemplie()
         {
            
-            MessageBoxResult result = MessageBox.Show("Une donnée n'est pas correctement remplie.", "EzOdds", MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.No);
+            MessageBox.Show("Une donnée n'est pas correctement remplie.", "EzOdds", MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.No);
         }
         private bool IsCorrect(string val)
         {
@@ -314,7 +314,7 @@ namespace IMPLIED
         private void Window_Closed(object sender, EventArgs e)
         {
            
-            MessageBoxResult result = MessageBox.Show("Etes-vous sur de fermer l'application? ", "EzOdds", MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.No);
+            MessageBox.Show("Etes-vous sur de fermer l'application? ", "EzOdds", MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.No);
         }
 
        
